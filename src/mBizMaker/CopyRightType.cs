@@ -1,0 +1,8 @@
+namespace RalvoDex.mBizMaker.Common.Global
+{
+    public enum CopyRightType
+    {
+        NONE,
+        HORS
+    }
+}

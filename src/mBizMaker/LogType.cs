@@ -1,0 +1,7 @@
+namespace RalvoDex.mBizMaker.Common.Dts
+{
+    public enum LogType
+    {
+        EXCEPTION
+    }
+}

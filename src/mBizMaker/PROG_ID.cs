@@ -1,0 +1,7 @@
+namespace RalvoDex.mBizMaker.Define
+{
+    public enum PROG_ID
+    {
+        PROG_ID_NULL
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvoDex.mBizMaker.Common.Std
+{
+    public enum ProductType
+    {
+        KCASMaker
+    }
+}

@@ -1,0 +1,8 @@
+namespace RalvoDex.mBizMaker.TopApp.TTS.Helper
+{
+    public enum TTSMode
+    {
+        Wifi,
+        Usb
+    }
+}
