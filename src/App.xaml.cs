@@ -162,6 +162,8 @@ namespace SmartMaker
             {
                 LogManager.WriteLog(LogType.EXCEPTION, "InitializeBuilder");
                 LogManager.WriteLog(LogType.EXCEPTION, ex.ToString());
+                _Message80.Show(ex.ToString());
+                Current.Shutdown(1);
             }
         }
 
