@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SmartMaker.Tests
 {
-    public class JobTests
+    public class AppTests
     {
         [Fact]
         public void StartReadsFieldTypeNamesFromBos()
